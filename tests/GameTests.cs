@@ -65,7 +65,7 @@ public class GameTests
     }
 
     [Fact]
-    public void An_obstacle_on_one_worm_holds_the_other()
+    public void An_obstacle_on_one_worm_holds_both()
     {
         Program.Load("game1");
         TextWriter output = Console.Out;
@@ -77,10 +77,14 @@ public class GameTests
         Input.keys.Add(KeyCode.D);
         Program.worm2.SendMessage("Update");
         Assert.Equal(0f, Program.worm2.transform.position.x);
+        Program.worm1.SendMessage("Update");
+        Assert.Equal(0f, Program.worm1.transform.position.x);
 
         Hit(Program.worm2, "Obstaculo");
         Program.worm1.SendMessage("Update");
         Assert.Equal(0f, Program.worm1.transform.position.x);
+        Program.worm2.SendMessage("Update");
+        Assert.Equal(0f, Program.worm2.transform.position.x);
     }
 
     [Fact]
@@ -101,7 +105,6 @@ public class GameTests
     public void Each_worm_at_the_finish_sets_its_flag()
     {
         Program.Load("game1");
-        Move2.pFinal2 = false;
         Program.Frame("hit 1 Chegada");
         Assert.True(Move.pFinal1);
         Move.pFinal1 = false;
@@ -113,9 +116,10 @@ public class GameTests
     public void Level_end_waits_for_both_flags_then_clears_them_and_loads_the_next_level()
     {
         Program.Load("game2");
+        Move.pFinal1 = true;
         Program.Frame("");
         Assert.Equal("game2", Program.scene);
-        Move.pFinal1 = true;
+        Move2.pFinal2 = true;
         Assert.Equal("Scene: game3", Program.Frame(""));
         Assert.False(Move.pFinal1);
     }

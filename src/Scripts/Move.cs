@@ -53,44 +53,44 @@ public class Move : MonoBehaviour {
 
             if (Input.GetKey(KeyCode.D))
             {
+                speed1 = 0.1f;
                 if (veriColl1 == false)
                 {
                     speed1 = 0;
                 }
-                speed1 = 0.1f;
                 transform.Translate(Vector2.right * speed1);
             }
             veriColl1 = true;
 
             if (Input.GetKey(KeyCode.A))
             {
+                speed2 = 0.1f;
                 if (veriColl1 == false)
                 {
                     speed2 = 0;
                 }
-                speed2 = 0.1f;
                 transform.Translate(-Vector2.right * speed2);
             }
             veriColl1 = true;
 
             if (Input.GetKey(KeyCode.W))
             {
+                speed3 = 0.1f;
                 if (veriColl1 == false)
                 {
                     speed3 = 0;
                 }
-                speed3 = 0.1f;
                 transform.Translate(Vector2.up * speed3);
             }
             veriColl1 = true;
 
             if (Input.GetKey(KeyCode.S))
             {
+                speed4 = 0.1f;
                 if (veriColl1 == false)
                 {
                     speed4 = 0;
                 }
-                speed4 = 0.1f;
                 transform.Translate(-Vector2.up * speed4);
             }
             veriColl1 = true;

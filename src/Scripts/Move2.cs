@@ -39,7 +39,7 @@ public class Move2 : MonoBehaviour {
 	void Start () {
 
         veriColl2 = true;
-        pFinal2 = true;
+        pFinal2 = false;
 		
 	}
 	
@@ -56,44 +56,44 @@ public class Move2 : MonoBehaviour {
         {
             if (Input.GetKey(KeyCode.D))
             {
+                speed1 = 0.1f;
                 if (veriColl2 == false)
                 {
                     speed1 = 0;
                 }
-                speed1 = 0.1f;
                 transform.Translate(Vector2.right * -speed1);
             }
             veriColl2 = true;
 
             if (Input.GetKey(KeyCode.A))
             {
+                speed2 = 0.1f;
                 if (veriColl2 == false)
                 {
                     speed2 = 0;
                 }
-                speed2 = 0.1f;
                 transform.Translate(-Vector2.right * -speed2);
             } 
             veriColl2 = true;
 
             if (Input.GetKey(KeyCode.W))
             {
+                speed3 = 0.1f;
                 if (veriColl2 == false)
                 {
                     speed3 = 0;
                 }
-                speed3 = 0.1f;
                 transform.Translate(Vector2.up * -speed3);
             }
             veriColl2 = true;
 
             if (Input.GetKey(KeyCode.S))
             {
+                speed4 = 0.1f;
                 if (veriColl2 == false)
                 {
                     speed4 = 0;
                 }
-                speed4 = 0.1f;
                 transform.Translate(-Vector2.up * -speed4);
             }
             veriColl2 = true;
